@@ -36,10 +36,10 @@ namespace mobile.server.Tests
             Assert.Equal(-1L, Decode<SessionSeed>(seedBytes).seed);
 
             var key = new SessionKey { random_padding_header = B("h"), session_key = B("k"), seed = -2, random_padding_tail = B("t") };
-            Assert.Equal(new byte[] { 0x0A, 1, (byte)'h', 0x12, 1, (byte)'k', 0x19, 0xFE, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x22, 1, (byte)'t' },
-                Encode(key));
+            byte[] keyBytes = Encode(key);
+            Assert.Equal(new byte[] { 0x0A, 1, (byte)'h', 0x12, 1, (byte)'k', 0x19, 0xFE, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x22, 1, (byte)'t' }, keyBytes);
 
-            var sent = new EncryptString { encryptstr = Encode(key) };
+            var sent = new EncryptString { encryptstr = keyBytes };
             var received = Decode<SessionKey>(Decode<EncryptString>(Encode(sent)).encryptstr);
             Assert.Equal(B("h"), received.random_padding_header);
             Assert.Equal(B("k"), received.session_key);
