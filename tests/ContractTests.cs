@@ -25,7 +25,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J1_Handshake_SeedThenEncryptedSessionKey()
+        public void Handshake_SeedThenEncryptedSessionKey()
         {
             Assert.Empty(Encode(new Void()));
             Assert.NotNull(Decode<Void>(new byte[0]));
@@ -48,7 +48,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J2_Connect_RequestAndReply()
+        public void Connect_RequestAndReply()
         {
             var request = new ConnectServerRequest { routes = B("r"), type = ConnectServerRequest.RequestType.BIND_AVATAR, deviceid = B("d"), entityid = B("e"), authmsg = B("a") };
             byte[] bytes = Encode(request);
@@ -64,14 +64,14 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J2_RequiredTypeIsWrittenWhenZero()
+        public void Connect_RequiredTypeIsWrittenWhenZero()
         {
             Assert.Equal(new byte[] { 0x10, 0 }, Encode(new ConnectServerRequest { type = ConnectServerRequest.RequestType.NEW_CONNECTION }));
             Assert.Equal(new byte[] { 0x10, 0 }, Encode(new ConnectServerReply { type = ConnectServerReply.ReplyType.BUSY }));
         }
 
         [Fact]
-        public void J3_EntityCalls_ByMd5AndByIndex()
+        public void EntityCalls_ByMd5AndByIndex()
         {
             var byMd5 = new EntityMessage { id = B("i"), method = new Md5OrIndex { md5 = B("m5") }, parameters = B("p"), reliable = false, localid = 5 };
             byte[] bytes = Encode(byMd5);
@@ -92,7 +92,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J3_DefaultsAreNotWrittenAndReadBackWhenAbsent()
+        public void DefaultsAreNotWrittenAndReadBackWhenAbsent()
         {
             byte[] bytes = Encode(new EntityMessage { method = new Md5OrIndex { index = 3 } });
             Assert.Equal(new byte[] { 0x1A, 2, 0x10, 6 }, bytes);
@@ -106,7 +106,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J3_Md5OrIndexIsZigZagWhileFilterObjIsTwosComplement()
+        public void Md5OrIndexIsZigZagWhileFilterObjIsTwosComplement()
         {
             Assert.Equal(new byte[] { 0x10, 3 }, Encode(new Md5OrIndex { index = -2 }));
             Assert.Equal(-2, Decode<Md5OrIndex>(new byte[] { 0x10, 3 }).index);
@@ -117,7 +117,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J4_EntityCreateAndDestroy()
+        public void EntityCreateAndDestroy()
         {
             Assert.Empty(Encode(new EntityInfo()));
 
@@ -130,7 +130,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J5_FilteredDispatch_RuleBytesHoldAFilterRule()
+        public void FilteredDispatch_RuleBytesHoldAFilterRule()
         {
             var broadcast = new FilterMessage { rule = Encode(new FilterRule()), method = new Md5OrIndex { index = 0 }, parameters = B("p") };
             var readBroadcast = Decode<FilterMessage>(Encode(broadcast));
@@ -155,7 +155,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J6_Services_MessageInfoAndMailbox()
+        public void Services_MessageInfoAndMailbox()
         {
             var serviceId = new ServiceId { service_type = B("s"), service_subid = 2, id = B("i") };
             var message = new ServiceMessage { entity_msg = new EntityMessage { method = new Md5OrIndex { index = 1 } }, service_id = serviceId, hash_key = 7 };
@@ -179,7 +179,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J6_ForwardTypeHashIsNotWrittenAndUnknownValuesSurvive()
+        public void ForwardTypeHashIsNotWrittenAndUnknownValuesSurvive()
         {
             var serviceId = new ServiceId { service_type = B("s") };
             Assert.Equal(new byte[] { 0x0A, 0, 0x12, 3, 0x0A, 1, (byte)'s' }, Encode(new ServiceInfo { entity_info = new EntityInfo(), service_id = serviceId }));
@@ -192,7 +192,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J7_CustomMessages()
+        public void CustomMessages()
         {
             Assert.Empty(Encode(new CustomMessage()));
 
@@ -210,7 +210,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J8_Chat()
+        public void Chat()
         {
             byte[] bytes = Encode(new OutBandInfo { routes = B("r"), message = B("hi") });
             Assert.Equal(new byte[] { 0x0A, 1, (byte)'r', 0x12, 2, (byte)'h', (byte)'i' }, bytes);
@@ -218,7 +218,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J9_AoiForwarding_AbsentIsNullEmptyIsEmpty()
+        public void AoiForwarding_AbsentIsNullEmptyIsEmpty()
         {
             var sent = new ForwardAoiInfo { routes = B("r"), info = new byte[0] };
             byte[] bytes = Encode(sent);
@@ -231,7 +231,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J10_Servers_RequiredAlwaysWrittenBanclientOnlyWhenTrue()
+        public void Servers_RequiredAlwaysWrittenBanclientOnlyWhenTrue()
         {
             Assert.Equal(new byte[] { 0x0A, 1, (byte)'h', 0x10, 0 }, Encode(new ServerInfo { ip = B("h") }));
 
@@ -245,7 +245,7 @@ namespace mobile.server.Tests
         }
 
         [Fact]
-        public void J11_UnknownFieldsSurviveReadAndRewrite()
+        public void UnknownFieldsSurviveReadAndRewrite()
         {
             byte[] fromNewerPeer = { 0x0A, 1, (byte)'e', 0x50, 42, 0x5A, 1, (byte)'z' };
             Assert.Equal(fromNewerPeer, Encode(Decode<EntityMailbox>(fromNewerPeer)));
