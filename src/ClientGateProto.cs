@@ -181,7 +181,7 @@ namespace mobile.server
         /// value equals its DefaultValue, so the reader only gets -1 back if a fresh object also
         /// starts at -1.
         /// </summary>
-        private int _index = (int)-1;
+        private int _index = -1;
         private IExtension extensionObject;
 
         [ProtoMember(1, IsRequired = false, Name = @"md5", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -197,7 +197,7 @@ namespace mobile.server
         /// changes the bytes on the wire and breaks existing peers.
         /// </summary>
         [ProtoMember(2, IsRequired = false, Name = @"index", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-        [DefaultValue((int)-1)]
+        [DefaultValue(-1)]
         public int index
         {
             get { return _index; }
@@ -217,7 +217,7 @@ namespace mobile.server
     [Serializable, ProtoContract(Name = @"FilterObj")]
     public class FilterObj : IExtensible
     {
-        private int _index = (int)-1;
+        private int _index = -1;
         private byte[] _strexp;
         private IExtension extensionObject;
 
@@ -232,7 +232,7 @@ namespace mobile.server
         /// value here is encoded as a ten-byte varint.
         /// </summary>
         [ProtoMember(2, IsRequired = false, Name = @"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)-1)]
+        [DefaultValue(-1)]
         public int index
         {
             get { return _index; }
@@ -363,13 +363,13 @@ namespace mobile.server
         /// This starts as true, which matches the DefaultValue. Only false is written, so a message
         /// that omits the field is read back as reliable.
         /// </summary>
-        private bool _reliable = (bool)true;
+        private bool _reliable = true;
         /// <summary>
         /// The value -1 is the unset state, and since it matches the DefaultValue it is never
         /// written. Any other value costs a varint, and negative values cost ten bytes with this
         /// format.
         /// </summary>
-        private int _localid = (int)-1;
+        private int _localid = -1;
         private IExtension extensionObject;
 
         [ProtoMember(1, IsRequired = false, Name = @"routes", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -400,14 +400,14 @@ namespace mobile.server
             set { _parameters = value; }
         }
         [ProtoMember(5, IsRequired = false, Name = @"reliable", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [DefaultValue((bool)true)]
+        [DefaultValue(true)]
         public bool reliable
         {
             get { return _reliable; }
             set { _reliable = value; }
         }
         [ProtoMember(6, IsRequired = false, Name = @"localid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)-1)]
+        [DefaultValue(-1)]
         public int localid
         {
             get { return _localid; }
@@ -458,7 +458,7 @@ namespace mobile.server
         /// </summary>
         private RouteType _type = RouteType.Default;
         private byte[] _strid = null;
-        private int _intid = (int)-1;
+        private int _intid = -1;
         private IExtension extensionObject;
 
         [ProtoMember(1, IsRequired = false, Name = @"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -476,7 +476,7 @@ namespace mobile.server
             set { _strid = value; }
         }
         [ProtoMember(3, IsRequired = false, Name = @"intid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)-1)]
+        [DefaultValue(-1)]
         public int intid
         {
             get { return _intid; }
@@ -528,7 +528,7 @@ namespace mobile.server
     [Serializable, ProtoContract(Name = @"ServiceId")]
     public class ServiceId : IExtensible
     {
-        private int _service_subid = (int)0;
+        private int _service_subid = 0;
         private byte[] _service_type;
         private byte[] _id = null;
         private IExtension extensionObject;
@@ -540,7 +540,7 @@ namespace mobile.server
             set { _service_type = value; }
         }
         [ProtoMember(2, IsRequired = false, Name = @"service_subid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int service_subid
         {
             get { return _service_subid; }
@@ -573,7 +573,7 @@ namespace mobile.server
         /// The value 0 is both the initializer and the default, so a zero hash key is never written
         /// and is indistinguishable from an absent one.
         /// </summary>
-        private int _hash_key = (int)0;
+        private int _hash_key = 0;
         private IExtension extensionObject;
 
         [ProtoMember(1, IsRequired = true, Name = @"entity_msg", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -590,7 +590,7 @@ namespace mobile.server
             set { _service_id = value; }
         }
         [ProtoMember(3, IsRequired = false, Name = @"hash_key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int hash_key
         {
             get { return _hash_key; }
@@ -613,7 +613,7 @@ namespace mobile.server
         private byte[] _target = null;
         private Md5OrIndex _method;
         private byte[] _parameters = null;
-        private bool _reliable = (bool)true;
+        private bool _reliable = true;
         private IExtension extensionObject;
 
         [ProtoMember(1, IsRequired = false, Name = @"target", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -637,7 +637,7 @@ namespace mobile.server
             set { _parameters = value; }
         }
         [ProtoMember(4, IsRequired = false, Name = @"reliable", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [DefaultValue((bool)true)]
+        [DefaultValue(true)]
         public bool reliable
         {
             get { return _reliable; }
@@ -823,14 +823,14 @@ namespace mobile.server
             NormalServer = 1,
         }
 
-        private int _sid = (int)0;
+        private int _sid = 0;
         /// <summary>
         /// The value false is the default, so only a banned server writes this field.
         /// </summary>
         private bool _banclient = false;
         private byte[] _ip;
         private int _port;
-        private int _svrtype = (int)0;
+        private int _svrtype = 0;
         private byte[] _servername = null;
         private IExtension extensionObject;
 
@@ -850,21 +850,21 @@ namespace mobile.server
             set { _port = value; }
         }
         [ProtoMember(3, IsRequired = false, Name = @"sid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int sid
         {
             get { return _sid; }
             set { _sid = value; }
         }
         [ProtoMember(4, IsRequired = false, Name = @"banclient", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [DefaultValue((bool)false)]
+        [DefaultValue(false)]
         public bool banclient
         {
             get { return _banclient; }
             set { _banclient = value; }
         }
         [ProtoMember(5, IsRequired = false, Name = @"svrtype", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int svrtype
         {
             get { return _svrtype; }
