@@ -732,14 +732,11 @@ namespace mobile.server
         private EntityInfo _entity_info;
         private ServiceId _service_id;
         /// <summary>
-        /// The value 2 is ForwardType.Hash, so a service that says nothing is forwarded by hash,
-        /// and Hash is the one value that is not written.
+        /// A service that says nothing is forwarded by hash, and Hash is the one value that is not
+        /// written.
         /// </summary>
-        private int _forward_type = (int)2;
-        /// <summary>
-        /// The value 0 is LayoutType.AnyWhere.
-        /// </summary>
-        private int _layout_type = (int)0;
+        private int _forward_type = (int)ForwardType.Hash;
+        private int _layout_type = (int)LayoutType.AnyWhere;
         private IExtension extensionObject;
 
         [ProtoMember(1, IsRequired = true, Name = @"entity_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -755,14 +752,14 @@ namespace mobile.server
             set { _service_id = value; }
         }
         [ProtoMember(3, IsRequired = false, Name = @"forward_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)2)]
+        [DefaultValue((int)ForwardType.Hash)]
         public int forward_type
         {
             get { return _forward_type; }
             set { _forward_type = value; }
         }
         [ProtoMember(4, IsRequired = false, Name = @"layout_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue((int)LayoutType.AnyWhere)]
         public int layout_type
         {
             get { return _layout_type; }
