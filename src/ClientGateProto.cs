@@ -246,8 +246,8 @@ namespace mobile.server
     }
 
     /// <summary>
-    /// The type field selects how targets are picked. In the shown members, filter goes with
-    /// FILTER_EXP and idlist goes with ID_LIST, but nothing here enforces the pairing.
+    /// The type field selects how targets are picked. By their names, filter goes with FILTER_EXP
+    /// and idlist goes with ID_LIST, but nothing here enforces the pairing.
     /// </summary>
     [Serializable, ProtoContract(Name = @"FilterRule")]
     public class FilterRule : IExtensible
@@ -725,13 +725,11 @@ namespace mobile.server
             EveryWhere = 1,
         }
 
-        /// <summary>
-        /// forward_type and layout_type are stored as int rather than as the nested enums, so
-        /// values outside those enums survive a round trip instead of being rejected.
-        /// </summary>
         private EntityInfo _entity_info;
         private ServiceId _service_id;
         /// <summary>
+        /// forward_type and layout_type are stored as int rather than as the nested enums, so
+        /// values outside those enums survive a round trip instead of being rejected.
         /// A service that says nothing is forwarded by hash, and Hash is the one value that is not
         /// written.
         /// </summary>

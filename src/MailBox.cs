@@ -13,8 +13,8 @@ namespace mobile.server
     {
         private byte[] _entityid;
         /// <summary>
-        /// Required: protobuf-net fails to deserialize a message that lacks field 1 and will not
-        /// serialize one whose value is null.
+        /// Required by the schema, but protobuf-net does not enforce it: a message that lacks field 1
+        /// reads back with a null entityid, and a null value is simply not written.
         /// </summary>
         [ProtoMember(1, IsRequired = true, Name=@"entityid", DataFormat = DataFormat.Default)]
         public byte[] entityid
