@@ -157,8 +157,7 @@ namespace mobile.server
     }
 
     /// <summary>
-    /// Calls the client makes on the gateway service; the name matches the client side only where
-    /// the method name is the same.
+    /// Calls the client makes on the gateway service; each takes a single message and returns Void.
     /// </summary>
     public interface IIGateService
     {
